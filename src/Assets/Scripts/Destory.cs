@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class Destory : MonoBehaviour
+{
+    private void Start()
+    {
+        Destroy(gameObject, 5f);
+    }
+}

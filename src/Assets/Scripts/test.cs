@@ -1,0 +1,11 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class test : MonoBehaviour
+{
+    void Update()
+    {
+        if(transform.position.y <= -6)
+            SceneManager.LoadScene("s_2");
+    }
+}
