@@ -83,8 +83,8 @@ public class Player : MonoBehaviour
     {
         // 좌우 움직임 보정
         float h = Input.GetAxisRaw("Horizontal");
-        if ((isTouchRight && h == -1) ||
-            (isTouchLeft && h == 1))
+        if ((isTouchRight && h == 1) ||
+            (isTouchLeft && h == -1))
         {
             h = 0;
         }
@@ -356,16 +356,16 @@ public class Player : MonoBehaviour
             case 7:
                 if (Input.GetButton("Left1") && !Input.GetButton("Right1"))
                 {
-                    GameObject bullet1 = Instantiate(shotgun_bullet, transform.position + Vector3.right * 0.25f, transform.rotation);
+                    GameObject bullet1 = Instantiate(shotgun_bullet, transform.position + Vector3.left * 0.25f, transform.rotation);
                     // GameObject = 유니티 오브젝트의 이름을 적을 때는 게임 오브젝트라고 적어야 한다. 변수명.
                     // Instantiate = 총알을 복제해준다.
-                    GameObject bullet2 = Instantiate(shotgun_bullet, transform.position + Vector3.right * 0.25f + Vector3.up * 0.25f, transform.rotation);
-                    GameObject bullet3 = Instantiate(shotgun_bullet, transform.position + Vector3.right * 0.25f + Vector3.down * 0.25f, transform.rotation);
-                    GameObject bullet4 = Instantiate(shotgun_bullet, transform.position + Vector3.right * 0.25f + Vector3.down * 0.45f, transform.rotation);
-                    GameObject bullet5 = Instantiate(shotgun_bullet, transform.position + Vector3.right * 0.45f, transform.rotation);
-                    GameObject bullet6 = Instantiate(shotgun_bullet, transform.position + Vector3.right * 0.45f + Vector3.up * 0.25f, transform.rotation);
-                    GameObject bullet7 = Instantiate(shotgun_bullet, transform.position + Vector3.right * 0.45f + Vector3.down * 0.25f, transform.rotation);
-                    GameObject bullet8 = Instantiate(shotgun_bullet, transform.position + Vector3.right * 0.45f + Vector3.down * 0.45f, transform.rotation);
+                    GameObject bullet2 = Instantiate(shotgun_bullet, transform.position + Vector3.left * 0.25f + Vector3.up * 0.25f, transform.rotation);
+                    GameObject bullet3 = Instantiate(shotgun_bullet, transform.position + Vector3.left * 0.25f + Vector3.down * 0.25f, transform.rotation);
+                    GameObject bullet4 = Instantiate(shotgun_bullet, transform.position + Vector3.left * 0.25f + Vector3.down * 0.45f, transform.rotation);
+                    GameObject bullet5 = Instantiate(shotgun_bullet, transform.position + Vector3.left * 0.45f, transform.rotation);
+                    GameObject bullet6 = Instantiate(shotgun_bullet, transform.position + Vector3.left * 0.45f + Vector3.up * 0.25f, transform.rotation);
+                    GameObject bullet7 = Instantiate(shotgun_bullet, transform.position + Vector3.left * 0.45f + Vector3.down * 0.25f, transform.rotation);
+                    GameObject bullet8 = Instantiate(shotgun_bullet, transform.position + Vector3.left * 0.45f + Vector3.down * 0.45f, transform.rotation);
                     // 샷건 프리팹을 복제하고, 플레이어의 회전을 총알에게 그대로 적용한다.
                     Rigidbody2D bulletRigidbody2D1 = bullet1.GetComponent<Rigidbody2D>();
                     Rigidbody2D bulletRigidbody2D2 = bullet2.GetComponent<Rigidbody2D>();

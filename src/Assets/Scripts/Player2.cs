@@ -48,7 +48,7 @@ public class Player2 : MonoBehaviour //캐릭터(부하)의 무기와 움직임 
     void Move() //캐릭터의 움직임 제어
     {
         float h = Input.GetAxisRaw("H");
-        if ((isTouchRight && h == -1) || (isTouchLeft && h == 1))
+        if ((isTouchRight && h == 1) || (isTouchLeft && h == -1))
             h = 0;
         float v = Input.GetAxisRaw("V");//"V"의 실제 값
         if ((isTouchTop && v == 1) || (isTouchBottom && v == -1))
