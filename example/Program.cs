@@ -74,9 +74,10 @@ public static class Program
     {
         foreach (GameObject obj in SceneManager.GetActiveScene().GetRootGameObjects())
         {
-            if (obj.GetComponent<T>() != null)
+            T found = obj.GetComponent<T>();
+            if (found != null)
             {
-                return obj.GetComponent<T>();
+                return found;
             }
         }
         return null;

@@ -96,7 +96,7 @@ static class World
 
     public static GameObject[] Bullets() => Live().Where(obj => obj.GetComponent<Bullet>() != null).ToArray();
 
-    public static int[] Items() => Live().Where(obj => obj.GetComponent<item>() != null).Select(obj => obj.GetComponent<item>().weapon).ToArray();
+    public static int[] Items() => Live().Select(obj => obj.GetComponent<item>()).Where(drop => drop != null).Select(drop => drop.weapon).ToArray();
 
     // Seeds the engine's dice so that its first rolls of Random.Range(1, 100) are these.
     public static void Seed(params int[] rolls)
