@@ -85,20 +85,26 @@ public class PlayerTests
     static string Round(float value) => (System.Math.Round(value, 3) + 0.0).ToString(CultureInfo.InvariantCulture);
 
     [Fact]
-    public void AShotWaitsForEveryDelayResetsItsOwnAndNeedsFireHorizontalAndOneSide()
+    public void AShotWaitsForItsWeaponsDelayResetsItAndNeedsFireHorizontalAndOneSide()
     {
         Program.Load("s_1");
         Player player = Program.Find<Player>();
-        Program.Step("5 *15"); // the dagger's own 0.2 s are over, the sniper's 0.5 s not yet
-        Program.Step("Horizontal=1 Fire1 Right1 *9");
-        Assert.True(player.CurDaggerDelay > 0.45f);
+        Player2 player2 = Program.Find<Player2>();
+        Program.Step("2 *30");
+        Program.Step("Horizontal=1 Fire1 Right1 H=1 Fire2 Right2");
+        Program.Step("5");
+        Program.Step("Horizontal=1 Fire1 Right1 H=1 Fire2 Right2"); // the sniper's 0.5 s gate the sniper alone
+        Assert.True(player.CurDaggerDelay < 0.1f && player.CurSniperDelay < 0.1f);
+        Assert.True(player2.CurDaggerShotDelay < 0.1f && player2.CurSniperShotDelay < 0.1f);
+        Program.Step("Horizontal=1 Fire1 Right1 *8");
+        Assert.True(player.CurDaggerDelay > 0.15f);
         Program.Step("Horizontal=1 Fire1 Right1 *3");
-        Assert.True(player.CurDaggerDelay < 0.1f && player.CurSniperDelay > 0.5f);
+        Assert.True(player.CurDaggerDelay < 0.1f);
         Program.Step("Fire1 Right1 *20");
         Program.Step("Horizontal=1 Right1");
         Assert.True(player.CurDaggerDelay > 0.4f);
         Program.Step("Horizontal=1 Fire1 Left1 Right1 H=1 Fire2 Left2 Right2");
-        Assert.True(player.CurDaggerDelay < 0.1f && Program.Find<Player2>().CurDaggerShotDelay < 0.1f);
+        Assert.True(player.CurDaggerDelay < 0.1f && player2.CurDaggerShotDelay < 0.1f);
         Assert.Empty(World.Bullets());
         Program.Load("s_1");
         Program.Step("Horizontal=1 Fire1 Right1 *30");

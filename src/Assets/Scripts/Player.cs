@@ -112,32 +112,32 @@ public class Player : MonoBehaviour
         {
             return;
         }
-        // 각각의 딜레이 보다 작으면 총알 안보임.
-        if (CurRevolverDelay < MaxRevolverDelay)
+        // 고른 무기의 딜레이 보다 작으면 총알 안보임.
+        if (weapon == 1 && CurRevolverDelay < MaxRevolverDelay)
         {
             return;
         }
-        if (CurSniperDelay < MaxSniperDelay)
+        if (weapon == 2 && CurSniperDelay < MaxSniperDelay)
         {
             return;
         }
-        if (CurShotgunDelay < MaxShotgunDelay)
+        if (weapon == 3 && CurShotgunDelay < MaxShotgunDelay)
         {
             return;
         }
-        if (CurArrowDelay < MaxArrowDelay)
+        if (weapon == 4 && CurArrowDelay < MaxArrowDelay)
         {
             return;
         }
-        if (CurDaggerDelay < MaxDaggerDelay)
+        if (weapon == 5 && CurDaggerDelay < MaxDaggerDelay)
         {
             return;
         }
-        if (CurMinBulletDelay < MaxMinBulletDelay)
+        if (weapon == 6 && CurMinBulletDelay < MaxMinBulletDelay)
         {
             return;
         }
-        if (CurWideShotgunDelay < MaxWideShotgunDelay)
+        if (weapon == 7 && CurWideShotgunDelay < MaxWideShotgunDelay)
         {
             return;
         }

@@ -71,31 +71,31 @@ public class Player2 : MonoBehaviour //캐릭터(부하)의 무기와 움직임 
         {
             return; //함수를 종료한다.
         }
-        if (CurRevolverShotDelay < MaxRevolverShotDelay) //curShotDelay 가 maxShotDelay 보다 작다면(아직 쿨타임이 다 끝나지 않았다면)
+        if (weapon == 1 && CurRevolverShotDelay < MaxRevolverShotDelay) //curShotDelay 가 maxShotDelay 보다 작다면(아직 쿨타임이 다 끝나지 않았다면)
         {
             return; //함수를 종료한다.
         }
-        if (CurSniperShotDelay < MaxSniperShotDelay)
+        if (weapon == 2 && CurSniperShotDelay < MaxSniperShotDelay)
         {
             return;
         }
-        if (CurShotgunShotDelay < MaxShotgunShotDelay)
+        if (weapon == 3 && CurShotgunShotDelay < MaxShotgunShotDelay)
         {
             return;
         }
-        if (CurArrowShotDelay < MaxArrowShotDelay)
+        if (weapon == 4 && CurArrowShotDelay < MaxArrowShotDelay)
         {
             return;
         }
-        if (CurDaggerShotDelay < MaxDaggerShotDelay)
+        if (weapon == 5 && CurDaggerShotDelay < MaxDaggerShotDelay)
         {
             return;
         }
-        if (CurMinShotDelay < MaxMinShotDelay)
+        if (weapon == 6 && CurMinShotDelay < MaxMinShotDelay)
         {
             return;
         }
-        if (CurShotgunLargeShotDelay < MaxShotgunLargeShotDelay)
+        if (weapon == 7 && CurShotgunLargeShotDelay < MaxShotgunLargeShotDelay)
         {
             return;
         }
