@@ -3,7 +3,6 @@ using UnityEngine;
 public class img : MonoBehaviour
 {
     public Sprite[] weapon = new Sprite[7];
-    int w;
     SpriteRenderer spriteRenderer;
 
     void Start()
