@@ -97,8 +97,8 @@ public class Player : MonoBehaviour
         }
         // 변수에 최종 정리(이동량).
         Vector3 curPos = transform.position;
-        Vector3 nexPos = new Vector3(h, v * 1.1f, 0) * speed * Time.deltaTime;
-        transform.position = curPos + nexPos;
+        Vector3 nextPos = new Vector3(h, v * 1.1f, 0) * speed * Time.deltaTime;
+        transform.position = curPos + nextPos;
 
         if (Input.GetButtonDown("Horizontal") || Input.GetButtonUp("Horizontal"))
         {   // 좌우 입력이 바뀔 때 애니메이션 변경
@@ -333,9 +333,9 @@ public class Player : MonoBehaviour
                     // 미니건 프리팹을 플레이어 위치의 왼쪽에 복제하고, 플레이어의 회전을 총알에게 그대로 적용한다.
                     // GameObject = 유니티 오브젝트의 이름을 적을 때는 게임 오브젝트라고 적어야 한다. 변수명.
                     // Instantiate = 총알을 복제해준다.
-                    Rigidbody2D bullet1RigidbodyL = bullet.GetComponent<Rigidbody2D>();
+                    Rigidbody2D bulletRigidbody2D = bullet.GetComponent<Rigidbody2D>();
                     // bullet의 rigidbody2D(총알)에게 이펙트를 내는 물리를 체크해주는 변수.
-                    bullet1RigidbodyL.AddForce(Vector2.left * 20, ForceMode2D.Impulse);
+                    bulletRigidbody2D.AddForce(Vector2.left * 20, ForceMode2D.Impulse);
                     // 임펄스값 20으로 총알이 날라간다.
                 }
                 if (Input.GetButton("Right1") && !Input.GetButton("Left1"))
