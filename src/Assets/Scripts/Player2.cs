@@ -15,12 +15,12 @@ public class Player2 : MonoBehaviour //캐릭터(부하)의 무기와 움직임 
     public GameObject Revolver_bullet_L; //왼쪽 리볼버 총알
     public GameObject sniper_rifle_bullets_R; //오른쪽 저격소총 총알
     public GameObject sniper_rifle_bullets_L; //왼쪽 저격소총 총알
-    public GameObject shotgun_bullet; //삽탄 산탄총 탄
+    public GameObject shotgun_bullet; //샷건 총알
     public GameObject arrow_R; //오른쪽 화살
     public GameObject arrow_L; //왼쪽 화살
     public GameObject dagger_bullet; //단검 총알
-    public GameObject min_bullet_R; //우방 민트털
-    public GameObject min_bullet_L; //좌방 민트털
+    public GameObject min_bullet_R; //오른쪽 미니건 총알
+    public GameObject min_bullet_L; //왼쪽 미니건 총알
     Animator anim; //이미지 애니메이션 변수
 
     void Awake()
@@ -56,10 +56,10 @@ public class Player2 : MonoBehaviour //캐릭터(부하)의 무기와 움직임 
 
         Vector3 curPos = transform.position;
         Vector3 nextPos;
-        nextPos = new Vector3(h, v * 1.1f, 0) * speed * Time.deltaTime;//flaoat값을 Vector3 형으로 변화시킴
+        nextPos = new Vector3(h, v * 1.1f, 0) * speed * Time.deltaTime;//float값을 Vector3 형으로 변환시킴
         transform.position = curPos + nextPos;
 
-        if (Input.GetButtonDown("H") || Input.GetButtonUp("H"))//"H" 버튼이 눌렸다면(키야~그만!)
+        if (Input.GetButtonDown("H") || Input.GetButtonUp("H"))//"H" 버튼을 누르거나 뗐다면
         {
             anim.SetInteger("Input", (int)h);
         }
@@ -117,7 +117,7 @@ public class Player2 : MonoBehaviour //캐릭터(부하)의 무기와 움직임 
                     Rigidbody2D rigidR1 = bulletR1.GetComponent<Rigidbody2D>(); //rigidR.AddForce() - 현재 입력 벡터의 방향에 지정한 힘을 준다. 단위가 힘; 사용하려면 rigidR을 지역변수로 선언해야한다.
                     rigidR1.AddForce(Vector2.right * 100, ForceMode2D.Impulse);
                 }
-                CurRevolverShotDelay = 0; //then 연사 쿨타임
+                CurRevolverShotDelay = 0; //연사 쿨타임 초기화
                 break;
             case 2:
                 if (Input.GetButton("Left2") && Input.GetButton("Right2") == false)
@@ -132,7 +132,7 @@ public class Player2 : MonoBehaviour //캐릭터(부하)의 무기와 움직임 
                     Rigidbody2D rigidA1 = bulletA1.GetComponent<Rigidbody2D>();
                     rigidA1.AddForce(Vector2.right * 200, ForceMode2D.Impulse);
                 }
-                CurSniperShotDelay = 0; //then 연사 쿨타임
+                CurSniperShotDelay = 0; //연사 쿨타임 초기화
                 break;
             case 3:
                 if (Input.GetButton("Left2") && Input.GetButton("Right2") == false)
@@ -189,7 +189,7 @@ public class Player2 : MonoBehaviour //캐릭터(부하)의 무기와 움직임 
                     rigidS17.AddForce(Vector2.right * 40, ForceMode2D.Impulse);
                     rigidS18.AddForce(Vector2.right * 40, ForceMode2D.Impulse);
                 }
-                CurShotgunShotDelay = 0; //then 연사 쿨타임
+                CurShotgunShotDelay = 0; //연사 쿨타임 초기화
                 break;
             case 4:
                 if (Input.GetButton("Left2") && Input.GetButton("Right2") == false)
@@ -206,7 +206,7 @@ public class Player2 : MonoBehaviour //캐릭터(부하)의 무기와 움직임 
                     Rigidbody2D rigidAr1 = arrowA1.GetComponent<Rigidbody2D>(); //rigidR.AddForce() - 현재 입력 벡터의 방향에 지정한 힘을 준다. 단위가 힘; 사용하려면 rigidR을 지역변수로 선언해야한다.
                     rigidAr1.AddForce(Vector2.right * 200, ForceMode2D.Impulse);
                 }
-                CurArrowShotDelay = 0; //then 연사 쿨타임
+                CurArrowShotDelay = 0; //연사 쿨타임 초기화
                 break;
             case 5:
                 if (Input.GetButton("Left2") && Input.GetButton("Right2") == false)
@@ -221,7 +221,7 @@ public class Player2 : MonoBehaviour //캐릭터(부하)의 무기와 움직임 
                     Rigidbody2D rigidD1 = bulletD1.GetComponent<Rigidbody2D>(); //rigidR.AddForce() - 현재 입력 벡터의 방향에 지정한 힘을 준다. 단위가 힘; 사용하려면 rigidR을 지역변수로 선언해야한다.
                     rigidD1.AddForce(Vector2.right * 120, ForceMode2D.Impulse);
                 }
-                CurDaggerShotDelay = 0; //then 연사 쿨타임
+                CurDaggerShotDelay = 0; //연사 쿨타임 초기화
                 break;
             case 6:
                 if (Input.GetButton("Left2") && Input.GetButton("Right2") == false)
@@ -236,7 +236,7 @@ public class Player2 : MonoBehaviour //캐릭터(부하)의 무기와 움직임 
                     Rigidbody2D rigidM1 = bulletM1.GetComponent<Rigidbody2D>(); //rigidR.AddForce() - 현재 입력 벡터의 방향에 지정한 힘을 준다. 단위가 힘; 사용하려면 rigidR을 지역변수로 선언해야한다.
                     rigidM1.AddForce(Vector2.right * 20, ForceMode2D.Impulse);
                 }
-                CurMinShotDelay = 0; //then 연사 쿨타임
+                CurMinShotDelay = 0; //연사 쿨타임 초기화
                 break;
             case 7:
                 if (Input.GetButton("Left2") && Input.GetButton("Right2") == false)
@@ -293,7 +293,7 @@ public class Player2 : MonoBehaviour //캐릭터(부하)의 무기와 움직임 
                     rigidB17.AddForce(Vector2.right * 100, ForceMode2D.Impulse);
                     rigidB18.AddForce(Vector2.right * 100, ForceMode2D.Impulse);
                 }
-                CurShotgunLargeShotDelay = 0; //then 연사 쿨타임
+                CurShotgunLargeShotDelay = 0; //연사 쿨타임 초기화
                 break;
         }
     }
