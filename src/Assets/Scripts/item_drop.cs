@@ -14,10 +14,10 @@ public class item_drop : MonoBehaviour
 
     void Start()
     {
-        st();
+        first_drop();
         StartCoroutine(item());
     }
-    void st()
+    void first_drop()
     {
         float j = Random.Range(1, 100);
         if (j >= 1f && j <= 5f)
